@@ -1,0 +1,29 @@
+namespace Infragistics.Win.Description
+{
+    using System.Collections.Generic;
+
+    public class ColumnFilterConditionDescriptionMetadata
+    {
+        private static Dictionary<string, string> _metadata;
+
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            if (_metadata == null)
+            {
+                _metadata = new Dictionary<string, string>();
+                ColumnFilterConditionDescriptionMetadata.FillMetadata(context, _metadata);
+            }
+        }
+
+        internal static void FillMetadata(TypeDescriptionContext context, Dictionary<string, string> metadata)
+        {
+
+        }
+
+        public static void Register(TypeDescriptionContext context)
+        {
+            EnsureMetadata(context);
+            context.Register("ColumnFilterCondition", _metadata);
+        }
+    }
+}

@@ -1,0 +1,41 @@
+namespace Infragistics.Win.Description
+{
+    using System;
+
+    using Infragistics.Portable.Runtime;
+
+    using System.ComponentModel;
+    using Infragistics.Portable.Runtime.CommandTargets;
+    using System.Collections.Generic;
+    using Infragistics.Web.ClientSerialization;
+
+    public class GridFilterDialogFilterChangeEventArgsDescriptionMetadata
+    {
+        private static Dictionary<string, string> _metadata;
+
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            if (_metadata == null)
+            {
+                _metadata = new Dictionary<string, string>();
+                FillMetadata(context, _metadata);
+                ColumnFilterConditionDescriptionMetadata.Register(context);
+            }
+        }
+
+        internal static void FillMetadata(TypeDescriptionContext context, Dictionary<string, string> metadata)
+        {
+        
+            metadata["Filter"] = "ExportedType";
+        }
+
+        public static void Register(TypeDescriptionContext context)
+        {
+            EnsureMetadata(context);
+            context.RegisterDescriptionConstructor("GridFilterDialogFilterChangeEventArgs", new Func<object>(() => { return new GridFilterDialogFilterChangeEventArgsDescription(); }));
+
+            context.Register("GridFilterDialogFilterChangeEventArgs", _metadata);
+        }
+    }
+
+}

@@ -1,0 +1,42 @@
+namespace Infragistics.Win.Description
+{
+    using System;
+
+    using Infragistics.Portable.Runtime;
+
+    using System.ComponentModel;
+    using Infragistics.Portable.Runtime.CommandTargets;
+    using System.Collections.Generic;
+    using Infragistics.Web.ClientSerialization;
+
+    public class GridFilterDialogViewModelGroupingDescriptionMetadata
+    {
+        private static Dictionary<string, string> _metadata;
+
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            if (_metadata == null)
+            {
+                _metadata = new Dictionary<string, string>();
+                FillMetadata(context, _metadata);
+            }
+        }
+
+        internal static void FillMetadata(TypeDescriptionContext context, Dictionary<string, string> metadata)
+        {
+        
+            metadata["StartIndex"] = "Number:int";
+            metadata["EndIndex"] = "Number:int";
+            metadata["IsOrGrouping"] = "Boolean";
+        }
+
+        public static void Register(TypeDescriptionContext context)
+        {
+            EnsureMetadata(context);
+            context.RegisterDescriptionConstructor("GridFilterDialogViewModelGrouping", new Func<object>(() => { return new GridFilterDialogViewModelGroupingDescription(); }));
+
+            context.Register("GridFilterDialogViewModelGrouping", _metadata);
+        }
+    }
+
+}

@@ -1,0 +1,27 @@
+namespace Infragistics.Win.Description
+{
+    using System;
+
+    using Infragistics.Portable.Runtime;
+
+    using System.ComponentModel;
+    using Infragistics.Portable.Runtime.CommandTargets;
+    using Infragistics.Web.ClientSerialization;
+
+    /// <summary>
+    /// Provides data for the GridSelectedItemsChanged event of the XamDataGrid.
+    /// </summary>
+    [DontHideAttribute]
+    [DontObfuscateAttribute]
+    public class GridSelectedItemsChangedEventArgsDescription :  Description 
+    {
+        public virtual string Type
+        {
+            get { return "GridSelectedItemsChangedEventArgs"; }
+        }
+
+        public GridSelectedItemsChangedEventArgsDescription()
+        {
+        }
+    }
+}
