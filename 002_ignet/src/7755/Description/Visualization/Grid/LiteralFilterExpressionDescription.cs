@@ -1,43 +1,57 @@
+using System;
+using Infragistics.Portable.Runtime;
+
 namespace Infragistics.Win.Description
 {
-    using System;
-    using System.Collections.Generic;
-    using Infragistics.Portable.Runtime;
+	/// <summary>Description class for LiteralFilterExpression.</summary>
+	[DontHide]
+	[DontObfuscate]
+	public class LiteralFilterExpressionDescription : FilterExpressionDescription
+	{
+		#region Properties
 
-    #region LiteralFilterExpressionDescriptionMetadata
-    /// <summary>
-    /// LiteralFilterExpressionDescriptionMetadata.  Use to register type descriptions.
-    /// </summary>
-    public class LiteralFilterExpressionDescriptionMetadata
-    {
-        private static Dictionary<string, string> _metadata;
+		#region LiteralValueRef
+		string _literalValueRef;
+		[ClientName("literalValueRef")]
+		public string LiteralValueRef
+		{
+			get
+			{
+				return this._literalValueRef;
+			}
+			set
+			{
+				this._literalValueRef = value;
+				this.MarkDirty("LiteralValueRef");
+			}
+		}
+		#endregion // LiteralValueRef
 
-        private static void EnsureMetadata(TypeDescriptionContext context)
-        {
-            if (_metadata == null)
-            {
-                _metadata = new Dictionary<string, string>();
-                FillMetadata(context, _metadata);
-            }
-        }
+		#region LeaveUnquoted
+		bool _leaveUnquoted;
+		[ClientName("leaveUnquoted")]
+		public bool LeaveUnquoted
+		{
+			get
+			{
+				return this._leaveUnquoted;
+			}
+			set
+			{
+				this._leaveUnquoted = value;
+				this.MarkDirty("LeaveUnquoted");
+			}
+		}
+		#endregion // LeaveUnquoted
 
-        internal static void FillMetadata(TypeDescriptionContext context, Dictionary<string, string> metadata)
-        {
-            FilterExpressionDescriptionMetadata.FillMetadata(context, metadata);
-            metadata["LiteralValueRef"] = "(w:LiteralValue,wf:LiteralValue)DataRef";
-            metadata["LeaveUnquoted"] = "Boolean";
-        }
-
-        /// <summary>
-        /// Registers metadata with the context
-        /// </summary>
-        /// <param name="context">description context</param>
-        public static void Register(TypeDescriptionContext context)
-        {
-            EnsureMetadata(context);
-            context.RegisterDescriptionConstructor("LiteralFilterExpression", () => new LiteralFilterExpressionDescription());
-            context.Register("LiteralFilterExpression", _metadata);
-        }
-    }
-    #endregion // LiteralFilterExpressionDescriptionMetadata
+		/// <summary>The client side type name for the object that this description represents.</summary>
+		public override string Type
+		{
+			get
+			{
+				return "LiteralFilterExpression";
+			}
+		}
+		#endregion // Properties
+	}
 }

@@ -1,35 +1,125 @@
-using System.Collections.Generic;
+using System;
 using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Win.Description
 {
-    public class CategoryItemHighlightLayerDescriptionMetadata
-    {
-        static Dictionary<string, string> _metadata;
-        static void EnsureMetadata(TypeDescriptionContext context)
-        {
-            if (_metadata == null)
-            {
-                _metadata = new Dictionary<string, string>();
-                FillMetadata(context, _metadata);
-            }
-        }
-        internal static void FillMetadata(TypeDescriptionContext context, Dictionary<string, string> metadata)
-        {
-			AnnotationLayerDescriptionMetadata.FillMetadata(context, metadata);
+	/// <summary>Description class for CategoryItemHighlightLayer.</summary>
+	[DontHide]
+	[DontObfuscate]
+	public class CategoryItemHighlightLayerDescription : AnnotationLayerDescription
+	{
+		#region Properties
 
-            metadata["TargetSeriesRef"] = "(w:TargetSeries,wf:TargetSeries)DataRef::object";
-            metadata["UseInterpolation"] = "Boolean";
-            metadata["HighlightType"] = "ExportedType:string:CategoryItemHighlightType";
-            metadata["MarkerTemplateRef"] = "(w:MarkerTemplate,wf:MarkerTemplate)DataRef::object";
-            metadata["BandHighlightWidth"] = "Number:double";
-            metadata["SkipUnknownValues"] = "Boolean";
-        }
-        public static void Register(TypeDescriptionContext context)
-        {
-            EnsureMetadata(context);
-			context.RegisterDescriptionConstructor("CategoryItemHighlightLayer", () => { return new CategoryItemHighlightLayerDescription(); });
-			context.Register("CategoryItemHighlightLayer", _metadata);
-        }
-    }
+		#region TargetSeriesRef
+		string _targetSeriesRef;
+		[ClientName("targetSeriesRef")]
+		public string TargetSeriesRef
+		{
+			get
+			{
+				return this._targetSeriesRef;
+			}
+			set
+			{
+				this._targetSeriesRef = value;
+				this.MarkDirty("TargetSeriesRef");
+			}
+		}
+		#endregion // TargetSeriesRef
+
+		#region MarkerTemplateRef
+		string _markerTemplateRef;
+		[ClientName("markerTemplateRef")]
+		public string MarkerTemplateRef
+		{
+			get
+			{
+				return this._markerTemplateRef;
+			}
+			set
+			{
+				this._markerTemplateRef = value;
+				this.MarkDirty("MarkerTemplateRef");
+			}
+		}
+		#endregion // MarkerTemplateRef
+
+		#region UseInterpolation
+		bool _useInterpolation;
+		[ClientName("useInterpolation")]
+		public bool UseInterpolation
+		{
+			get
+			{
+				return this._useInterpolation;
+			}
+			set
+			{
+				this._useInterpolation = value;
+				this.MarkDirty("UseInterpolation");
+			}
+		}
+		#endregion // UseInterpolation
+
+		#region SkipUnknownValues
+		bool _skipUnknownValues;
+		[ClientName("skipUnknownValues")]
+		public bool SkipUnknownValues
+		{
+			get
+			{
+				return this._skipUnknownValues;
+			}
+			set
+			{
+				this._skipUnknownValues = value;
+				this.MarkDirty("SkipUnknownValues");
+			}
+		}
+		#endregion // SkipUnknownValues
+
+		#region HighlightType
+		string _highlightType;
+		[ClientName("highlightType")]
+		public string HighlightType
+		{
+			get
+			{
+				return this._highlightType;
+			}
+			set
+			{
+				this._highlightType = value;
+				this.MarkDirty("HighlightType");
+			}
+		}
+		#endregion // HighlightType
+
+		#region BandHighlightWidth
+		double _bandHighlightWidth;
+		[ClientName("bandHighlightWidth")]
+		public double BandHighlightWidth
+		{
+			get
+			{
+				return this._bandHighlightWidth;
+			}
+			set
+			{
+				this._bandHighlightWidth = value;
+				this.MarkDirty("BandHighlightWidth");
+			}
+		}
+		#endregion // BandHighlightWidth
+
+		/// <summary>The client side type name for the object that this description represents.</summary>
+		public override string Type
+		{
+			get
+			{
+				return "CategoryItemHighlightLayer";
+			}
+		}
+		#endregion // Properties
+	}
 }

@@ -57,9 +57,9 @@ namespace Infragistics.Win.Description
         [ClientName("isPlaceholdContentNeeded")]
         public bool IsPlaceholdContentNeeded { get { return _isPlaceholdContentNeeded; } set { _isPlaceholdContentNeeded = value; MarkDirty("IsPlaceholdContentNeeded"); } }
 
-        CellActionManagerDescriptionDescription _actionManager;
+        CellActionManagerDescription _actionManager;
         [ClientName("actionManager")]
-        public CellActionManagerDescriptionDescription ActionManager { get { return _actionManager; } set { _actionManager = value; MarkDirty("ActionManager"); } }
+        public CellActionManagerDescription ActionManager { get { return _actionManager; } set { _actionManager = value; MarkDirty("ActionManager"); } }
 
         bool _isRowPinned;
         [ClientName("isRowPinned")]

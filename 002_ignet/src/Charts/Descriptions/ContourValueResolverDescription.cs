@@ -1,0 +1,23 @@
+using System;
+using Infragistics.Portable.Runtime;
+
+namespace Infragistics.Win.Description
+{
+	/// <summary>Description class for ContourValueResolver.</summary>
+	[DontHide]
+	[DontObfuscate]
+	public class ContourValueResolverDescription : Description
+	{
+		#region Properties
+
+		/// <summary>The client side type name for the object that this description represents.</summary>
+		public virtual string Type
+		{
+			get
+			{
+				return "ContourValueResolver";
+			}
+		}
+		#endregion // Properties
+	}
+}

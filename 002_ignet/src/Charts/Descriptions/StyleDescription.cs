@@ -1,0 +1,23 @@
+using System;
+using Infragistics.Portable.Runtime;
+
+namespace Infragistics.Win.Description
+{
+	/// <summary>Description class for Style.</summary>
+	[DontHide]
+	[DontObfuscate]
+	public class StyleDescription : Description
+	{
+		#region Properties
+
+		/// <summary>The client side type name for the object that this description represents.</summary>
+		public virtual string Type
+		{
+			get
+			{
+				return "Style";
+			}
+		}
+		#endregion // Properties
+	}
+}
