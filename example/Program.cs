@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Infragistics.Controls.DataSource;
 using Infragistics.Win.Description;
 
 namespace Fensarix.Win.Example
@@ -10,6 +11,7 @@ namespace Fensarix.Win.Example
 		private static void Main()
 		{
 			Program.Descriptions();
+			Program.VirtualData();
 		}
 
 		#region Descriptions
@@ -37,5 +39,29 @@ namespace Fensarix.Win.Example
 		}
 
 		#endregion // Descriptions
+
+		#region VirtualData
+
+		private static void VirtualData()
+		{
+			QueuedExecutionContext context = new QueuedExecutionContext();
+			VirtualDataSource dataSource = new VirtualDataSource();
+			dataSource.ExecutionContext = context;
+			dataSource.PageSizeRequested = 25;
+			dataSource.DataProvider = new SquaresPageProvider(1000);
+			dataSource.FirstVisibleIndexRequested = 100;
+			dataSource.LastVisibleIndexRequested = 119;
+			context.RunQueued();
+
+			Console.WriteLine("== Virtual data source ==");
+			Console.WriteLine("count: " + dataSource.ActualCount + ", not yet loaded: " + dataSource.GetUnrealizedCount());
+			foreach (int index in new[] { 100, 110, 119 })
+			{
+				Console.WriteLine("row " + index + ": square " + dataSource.GetItemPropertyAtIndex(index, "Square"));
+			}
+			Console.WriteLine("row 900 loaded: " + !dataSource.IsPlaceholderItem(900));
+		}
+
+		#endregion // VirtualData
 	}
 }

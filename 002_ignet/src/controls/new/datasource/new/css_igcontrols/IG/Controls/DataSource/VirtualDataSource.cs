@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.ComponentModel;
 using Infragistics.Win.DataVisualization.DataSource;
 using Infragistics.Portable.Runtime;
 
@@ -184,8 +185,11 @@ namespace Infragistics.Controls.DataSource.Implementation
             }
             else if (propertyName == ActualDataProviderPropertyName)
             {
-                ActualDataProvider.PageSizeRequested = PageSizeRequested;
-                ActualDataProvider.PageLoaded = new DataSourcePageLoadedCallback(DataProvider_PageLoaded);
+                if (ActualDataProvider != null)
+                {
+                    ActualDataProvider.PageSizeRequested = PageSizeRequested;
+                    ActualDataProvider.PageLoaded = new DataSourcePageLoadedCallback(DataProvider_PageLoaded);
+                }
                 QueueAutoRefresh();
             }
             else if (propertyName == PageSizeRequestedPropertyName)
@@ -768,7 +772,7 @@ namespace Infragistics.Controls.DataSource.Implementation
             {
                 sortDirections[i] = ListSortDirection.Ascending;
             }
-            return new DataSourcePropertiesComparer(ActualPrimaryKey, sortDirections, _schemaComparables, this);
+            return new DataSourcePropertiesComparer(ActualPrimaryKey, sortDirections, ml, this);
         }
         #endregion
         #region IStickyRowProvider

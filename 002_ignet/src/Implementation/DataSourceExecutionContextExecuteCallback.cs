@@ -1,0 +1,5 @@
+namespace Infragistics.Win.DataVisualization.DataSource
+{
+	/// <summary>An action that an execution context runs.</summary>
+	public delegate void DataSourceExecutionContextExecuteCallback();
+}

@@ -1,0 +1,103 @@
+using System.Collections.Generic;
+using Infragistics.Controls.DataSource;
+using Xunit;
+
+namespace Fensarix.Win.Tests.DataSource
+{
+	public class VirtualDataSourceTests
+	{
+		private readonly QueuedExecutionContext _context = new QueuedExecutionContext();
+		private readonly RecordingUpdateNotifier _notifier = new RecordingUpdateNotifier();
+		private readonly CustomerPageProvider _provider = new CustomerPageProvider(35);
+
+		private VirtualDataSource CreateDataSource()
+		{
+			VirtualDataSource dataSource = new VirtualDataSource();
+			dataSource.UpdateNotifier = this._notifier;
+			dataSource.ExecutionContext = this._context;
+			dataSource.PageSizeRequested = 10;
+			dataSource.MaxCachedPages = 3;
+			dataSource.DataProvider = this._provider;
+			dataSource.LastVisibleIndexRequested = 9;
+			this._context.RunQueued();
+			return dataSource;
+		}
+
+		[Fact]
+		public void LoadsTheVisiblePagesCachesThemAndServesTheirRows()
+		{
+			VirtualDataSource dataSource = this.CreateDataSource();
+
+			Assert.Equal(new[] { 0, 1 }, this._provider.Requested);
+			Assert.Equal(35, dataSource.ActualCount);
+			Assert.True(dataSource.IsPlaceholderItem(5));
+			Assert.Null(dataSource.GetItemAtIndex(5));
+
+			this._provider.Serve();
+
+			Assert.Equal(new[] { "range 0-9", "range 10-19" }, this._notifier.Calls.GetRange(this._notifier.Calls.Count - 2, 2));
+			Assert.False(dataSource.IsPlaceholderItem(5));
+			Assert.Equal("Customer 5", ((Customer)dataSource.GetItemAtIndex(5)).Name);
+			Assert.Equal("Customer 12", dataSource.GetItemPropertyAtIndex(12, "Name"));
+			Assert.Equal(15, dataSource.GetUnrealizedCount());
+			Assert.Equal(new[] { "Id", "Name" }, dataSource.ActualSchema.PropertyNames);
+			Assert.Equal(new[] { "Id" }, dataSource.ActualPrimaryKey);
+
+			dataSource.FirstVisibleIndexRequested = 20;
+			dataSource.LastVisibleIndexRequested = 29;
+			this._context.RunQueued();
+			Assert.Equal(new[] { 2, 3 }, this._provider.Requested);
+			this._provider.Serve();
+
+			// Three pages fit: page 0, the least recently used, made room for page 3.
+			Assert.True(dataSource.IsPlaceholderItem(5));
+			Assert.False(dataSource.IsPlaceholderItem(12));
+			Assert.Equal(34, dataSource.IndexOfKey(new object[] { 34 }));
+			Assert.Equal(25, dataSource.IndexOfItem(this._provider.Customers[25]));
+			Assert.Equal(-1, dataSource.IndexOfKey(new object[] { 5 }));
+		}
+
+		[Fact]
+		public void ProviderInsertReachesTheCountAndTheUpdateNotifier()
+		{
+			VirtualDataSource dataSource = this.CreateDataSource();
+			this._provider.Serve();
+
+			dataSource.NotifyInsertItem(35, new Customer { Id = 35, Name = "New" });
+
+			Assert.Equal(36, dataSource.ActualCount);
+			Assert.Equal("insert 35", this._notifier.Calls[this._notifier.Calls.Count - 1]);
+		}
+
+		[Fact]
+		public void ProviderSchemaChangeRefreshesAndRaisesSchemaChanged()
+		{
+			VirtualDataSource dataSource = this.CreateDataSource();
+			this._provider.Serve();
+			List<int> counts = new List<int>();
+			dataSource.SchemaChanged += (sender, args) => counts.Add(args.Count);
+
+			this._provider.RaiseSchemaChanged();
+			this._context.RunQueued();
+
+			Assert.Equal(new[] { 35 }, counts);
+			Assert.True(dataSource.IsPlaceholderItem(5));
+			Assert.Contains("clear", this._notifier.Calls);
+		}
+
+		[Fact]
+		public void ResetDropsTheProviderAndItsRows()
+		{
+			VirtualDataSource dataSource = this.CreateDataSource();
+			this._provider.Serve();
+
+			dataSource.Reset();
+			this._context.RunQueued();
+
+			Assert.Null(dataSource.ActualDataProvider);
+			Assert.Null(this._provider.UpdateNotifier);
+			Assert.True(dataSource.IsPlaceholderItem(5));
+			Assert.Equal(50, dataSource.PageSizeRequested);
+		}
+	}
+}
