@@ -12,6 +12,7 @@ namespace Fensarix.Win.Example
 		{
 			Program.Descriptions();
 			Program.VirtualData();
+			Program.LocalData();
 		}
 
 		#region Descriptions
@@ -63,5 +64,34 @@ namespace Fensarix.Win.Example
 		}
 
 		#endregion // VirtualData
+
+		#region LocalData
+
+		private class City
+		{
+			public string Name { get; set; }
+			public int Population { get; set; }
+		}
+
+		private static void LocalData()
+		{
+			LocalDataSource dataSource = new LocalDataSource();
+			dataSource.PrimaryKey = new[] { "Name" };
+			dataSource.ItemsSource = new List<City>
+			{
+				new City { Name = "Lisbon", Population = 545000 },
+				new City { Name = "Porto", Population = 232000 },
+				new City { Name = "Braga", Population = 193000 }
+			};
+			dataSource.Refresh();
+
+			Console.WriteLine("== Local data source ==");
+			Console.WriteLine("count: " + dataSource.ActualCount);
+			Console.WriteLine("schema: " + string.Join(", ", dataSource.ActualSchema.PropertyNames));
+			Console.WriteLine("Porto is row " + dataSource.IndexOfKey(new object[] { "Porto" }) +
+				", population " + dataSource.GetItemPropertyAtIndex(1, "Population"));
+		}
+
+		#endregion // LocalData
 	}
 }
