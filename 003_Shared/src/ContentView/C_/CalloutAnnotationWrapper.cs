@@ -1,0 +1,7 @@
+namespace Infragistics.Controls.Charts
+{
+	/// <summary>What a callout layer keeps of a callout annotation while it shows it.</summary>
+	internal class CalloutAnnotationWrapper
+	{
+	}
+}
