@@ -1,0 +1,7 @@
+namespace Infragistics.Portable
+{
+	/// <summary>The font that text is drawn with.</summary>
+	public class FontInfo
+	{
+	}
+}
