@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using Infragistics.Controls.DataSource;
+using Infragistics.Win.AppStyling;
+using Infragistics.Win.AppStyling.Definitions;
 using Infragistics.Win.Description;
+using Infragistics.Win.UltraWinTabControl;
 
 namespace Fensarix.Win.Example
 {
@@ -13,6 +16,7 @@ namespace Fensarix.Win.Example
 			Program.Descriptions();
 			Program.VirtualData();
 			Program.LocalData();
+			Program.TabStyling();
 		}
 
 		#region Descriptions
@@ -93,5 +97,25 @@ namespace Fensarix.Win.Example
 		}
 
 		#endregion // LocalData
+
+		#region TabStyling
+
+		private static void TabStyling()
+		{
+			WinTabAssemblyStyleInfo info = new WinTabAssemblyStyleInfo();
+
+			Console.WriteLine("== Tab control styling ==");
+			foreach (ComponentRoleDefinition component in info.GetComponents())
+			{
+				Console.WriteLine("component " + component.Name + " (" + component.ComponentType + "), roles: " +
+					string.Join(", ", component.RelatedRoles));
+			}
+			foreach (UIRoleDefinition role in info.GetRoles())
+			{
+				Console.WriteLine("role " + role.Name);
+			}
+		}
+
+		#endregion // TabStyling
 	}
 }
