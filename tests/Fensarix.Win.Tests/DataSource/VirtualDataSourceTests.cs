@@ -62,10 +62,13 @@ namespace Fensarix.Win.Tests.DataSource
 		{
 			VirtualDataSource dataSource = this.CreateDataSource();
 			this._provider.Serve();
+			List<string> changed = new List<string>();
+			dataSource.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
 
 			dataSource.NotifyInsertItem(35, new Customer { Id = 35, Name = "New" });
 
 			Assert.Equal(36, dataSource.ActualCount);
+			Assert.Equal(new[] { "ActualCount" }, changed);
 			Assert.Equal("insert 35", this._notifier.Calls[this._notifier.Calls.Count - 1]);
 		}
 
