@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Infragistics.Win.DataVisualization.DataSource;
+using Xunit;
 
 namespace Fensarix.Win.Tests.DataSource
 {
@@ -29,8 +30,9 @@ namespace Fensarix.Win.Tests.DataSource
 
 		public void RunQueued()
 		{
-			while (this._queue.Count > 0)
+			for (int run = 0; this._queue.Count > 0; run++)
 			{
+				Assert.True(run < 2000, "The queue does not drain.");
 				this._queue.Dequeue()();
 			}
 		}
@@ -78,6 +80,7 @@ namespace Fensarix.Win.Tests.DataSource
 	{
 		public readonly List<Customer> Customers;
 		public readonly List<int> Requested = new List<int>();
+		public bool AnswersAtOnce;
 		private readonly IDataSourceSchema _schema = new CustomerSchema();
 
 		public CustomerPageProvider(int count)
@@ -125,6 +128,10 @@ namespace Fensarix.Win.Tests.DataSource
 			{
 				this.Requested.Add(pageIndex);
 			}
+			if (this.AnswersAtOnce)
+			{
+				this.Serve();
+			}
 		}
 
 		public void RemovePageRequest(int pageIndex)
@@ -149,8 +156,18 @@ namespace Fensarix.Win.Tests.DataSource
 			this.UpdateNotifier.NotifyInsertItem(index, newItem);
 		}
 
-		public void NotifySetItem(int index, object oldItem, object newItem) { }
-		public void NotifyClearItems() { }
+		public void NotifySetItem(int index, object oldItem, object newItem)
+		{
+			this.Customers[index] = (Customer)newItem;
+			this.UpdateNotifier.NotifySetItem(index, oldItem, newItem);
+		}
+
+		public void NotifyClearItems()
+		{
+			this.Customers.Clear();
+			this.UpdateNotifier.NotifyClearItems();
+		}
+
 		public void NotifyRemoveItem(int index, object oldItem) { }
 	}
 

@@ -73,6 +73,38 @@ namespace Fensarix.Win.Tests.DataSource
 		}
 
 		[Fact]
+		public void ProviderEditOfALoadedRowLoadsItsPageAgain()
+		{
+			VirtualDataSource dataSource = this.CreateDataSource();
+			this._provider.Serve();
+
+			dataSource.NotifySetItem(5, this._provider.Customers[5], new Customer { Id = 5, Name = "Edited" });
+			this._context.RunQueued();
+			this._provider.Serve();
+
+			Assert.Equal("Edited", dataSource.GetItemPropertyAtIndex(5, "Name"));
+		}
+
+		[Fact]
+		public void ProviderThatEmptiesSettlesAtNoRowsUntilItHasRowsAgain()
+		{
+			VirtualDataSource dataSource = this.CreateDataSource();
+			this._provider.Serve();
+			this._provider.AnswersAtOnce = true;
+
+			dataSource.NotifyClearItems();
+			this._context.RunQueued();
+
+			Assert.Equal(0, dataSource.ActualCount);
+
+			dataSource.NotifyInsertItem(0, new Customer { Id = 0, Name = "Back" });
+			this._context.RunQueued();
+
+			Assert.Equal(1, dataSource.ActualCount);
+			Assert.Equal("Back", dataSource.GetItemPropertyAtIndex(0, "Name"));
+		}
+
+		[Fact]
 		public void ProviderSchemaChangeRefreshesAndRaisesSchemaChanged()
 		{
 			VirtualDataSource dataSource = this.CreateDataSource();

@@ -395,7 +395,9 @@ namespace Infragistics.Controls.DataSource.Implementation
 
                 if (ActualCount == 0 && page.Count() == 0)
                 {
+                    _dontQueueOnClear = true;
                     OnClearItems();
+                    _dontQueueOnClear = false;
                     return;
                 }
 
@@ -603,6 +605,7 @@ namespace Infragistics.Controls.DataSource.Implementation
             if (_actualPages.ContainsKey(pageOffset[0]))
             {
                 _actualPages.Remove(pageOffset[0]);
+                PredictionEngine.EnqueueUpdate();
             }
         }
 
