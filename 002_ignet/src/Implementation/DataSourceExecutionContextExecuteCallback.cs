@@ -1,5 +1,5 @@
 namespace Infragistics.Win.DataVisualization.DataSource
 {
-	/// <summary>An action that an execution context runs.</summary>
-	public delegate void DataSourceExecutionContextExecuteCallback();
+    /// <summary>An action that an execution context runs.</summary>
+    public delegate void DataSourceExecutionContextExecuteCallback();
 }

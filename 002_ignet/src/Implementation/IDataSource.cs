@@ -1,7 +1,7 @@
 namespace Infragistics.Win.DataVisualization.DataSource
 {
-	/// <summary>A source of rows that a grid or chart binds to.</summary>
-	public interface IDataSource
-	{
-	}
+    /// <summary>A source of rows that a grid or chart binds to.</summary>
+    public interface IDataSource
+    {
+    }
 }

@@ -1,23 +1,23 @@
-using System;
-using Infragistics.Portable.Runtime;
-
 namespace Infragistics.Win.Description
 {
-	/// <summary>Description class for GridColumnAnimationSettings.</summary>
-	[DontHide]
-	[DontObfuscate]
-	public class GridColumnAnimationSettingsDescription : Description
-	{
-		#region Properties
+    using System;
+    using Infragistics.Portable.Runtime;
 
-		/// <summary>The client side type name for the object that this description represents.</summary>
-		public virtual string Type
-		{
-			get
-			{
-				return "GridColumnAnimationSettings";
-			}
-		}
-		#endregion // Properties
-	}
+    /// <summary>Description class for GridColumnAnimationSettings.</summary>
+    [DontHide]
+    [DontObfuscate]
+    public class GridColumnAnimationSettingsDescription : Description
+    {
+        #region Properties
+
+        /// <summary>The client side type name for the object that this description represents.</summary>
+        public virtual string Type
+        {
+            get
+            {
+                return "GridColumnAnimationSettings";
+            }
+        }
+        #endregion // Properties
+    }
 }

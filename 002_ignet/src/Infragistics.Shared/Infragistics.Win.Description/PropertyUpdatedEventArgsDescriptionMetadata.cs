@@ -1,41 +1,41 @@
-using System.Collections.Generic;
-using Infragistics.Portable.Runtime;
-
 namespace Infragistics.Win.Description
 {
-	public class PropertyUpdatedEventArgsDescriptionMetadata
-	{
-		private static Dictionary<string, string> _metadata;
+    using System.Collections.Generic;
+    using Infragistics.Portable.Runtime;
 
-		#region EnsureMetadata
+    public class PropertyUpdatedEventArgsDescriptionMetadata
+    {
+        private static Dictionary<string, string> _metadata;
 
-		private static void EnsureMetadata(TypeDescriptionContext context)
-		{
-			if (_metadata == null)
-			{
-				_metadata = new Dictionary<string, string>();
-				FillMetadata(context, _metadata);
-			}
-		}
+        #region EnsureMetadata
 
-		#endregion // EnsureMetadata
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            if (_metadata == null)
+            {
+                _metadata = new Dictionary<string, string>();
+                FillMetadata(context, _metadata);
+            }
+        }
 
-		#region FillMetadata
+        #endregion // EnsureMetadata
 
-		internal static void FillMetadata(TypeDescriptionContext context, Dictionary<string, string> metadata)
-		{
-		}
+        #region FillMetadata
 
-		#endregion // FillMetadata
+        internal static void FillMetadata(TypeDescriptionContext context, Dictionary<string, string> metadata)
+        {
+        }
 
-		#region Register
+        #endregion // FillMetadata
 
-		public static void Register(TypeDescriptionContext context)
-		{
-			EnsureMetadata(context);
-			context.Register("PropertyUpdatedEventArgs",_metadata);
-		}
+        #region Register
 
-		#endregion // Register
-	}
+        public static void Register(TypeDescriptionContext context)
+        {
+            EnsureMetadata(context);
+            context.Register("PropertyUpdatedEventArgs",_metadata);
+        }
+
+        #endregion // Register
+    }
 }

@@ -3,21 +3,21 @@ using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Win.Description
 {
-	/// <summary>Description class for Rect.</summary>
-	[DontHide]
-	[DontObfuscate]
-	public class RectDescription : Description
-	{
-		#region Properties
+    /// <summary>Description class for Rect.</summary>
+    [DontHide]
+    [DontObfuscate]
+    public class RectDescription : Description
+    {
+        #region Properties
 
-		/// <summary>The client side type name for the object that this description represents.</summary>
-		public virtual string Type
-		{
-			get
-			{
-				return "Rect";
-			}
-		}
-		#endregion // Properties
-	}
+        /// <summary>The client side type name for the object that this description represents.</summary>
+        public virtual string Type
+        {
+            get
+            {
+                return "Rect";
+            }
+        }
+        #endregion // Properties
+    }
 }

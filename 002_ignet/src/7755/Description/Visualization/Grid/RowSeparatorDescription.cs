@@ -1,23 +1,23 @@
-using System;
-using Infragistics.Portable.Runtime;
-
 namespace Infragistics.Win.Description
 {
-	/// <summary>Description class for RowSeparator.</summary>
-	[DontHide]
-	[DontObfuscate]
-	public class RowSeparatorDescription : DefinitionBaseDescription
-	{
-		#region Properties
+    using System;
+    using Infragistics.Portable.Runtime;
 
-		/// <summary>The client side type name for the object that this description represents.</summary>
-		public override string Type
-		{
-			get
-			{
-				return "RowSeparator";
-			}
-		}
-		#endregion // Properties
-	}
+    /// <summary>Description class for RowSeparator.</summary>
+    [DontHide]
+    [DontObfuscate]
+    public class RowSeparatorDescription : DefinitionBaseDescription
+    {
+        #region Properties
+
+        /// <summary>The client side type name for the object that this description represents.</summary>
+        public override string Type
+        {
+            get
+            {
+                return "RowSeparator";
+            }
+        }
+        #endregion // Properties
+    }
 }

@@ -3,39 +3,39 @@ using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Win.Description
 {
-	public class SliceClickEventArgsDescriptionMetadata
-	{
-		private static Dictionary<string, string> _metadata;
+    public class SliceClickEventArgsDescriptionMetadata
+    {
+        private static Dictionary<string, string> _metadata;
 
-		#region EnsureMetadata
+        #region EnsureMetadata
 
-		private static void EnsureMetadata(TypeDescriptionContext context)
-		{
-			if (_metadata == null)
-			{
-				_metadata = new Dictionary<string, string>();
-				FillMetadata(context, _metadata);
-			}
-		}
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            if (_metadata == null)
+            {
+                _metadata = new Dictionary<string, string>();
+                FillMetadata(context, _metadata);
+            }
+        }
 
-		#endregion // EnsureMetadata
+        #endregion // EnsureMetadata
 
-		#region FillMetadata
+        #region FillMetadata
 
-		internal static void FillMetadata(TypeDescriptionContext context, Dictionary<string, string> metadata)
-		{
-		}
+        internal static void FillMetadata(TypeDescriptionContext context, Dictionary<string, string> metadata)
+        {
+        }
 
-		#endregion // FillMetadata
+        #endregion // FillMetadata
 
-		#region Register
+        #region Register
 
-		public static void Register(TypeDescriptionContext context)
-		{
-			EnsureMetadata(context);
-			context.Register("SliceClickEventArgs",_metadata);
-		}
+        public static void Register(TypeDescriptionContext context)
+        {
+            EnsureMetadata(context);
+            context.Register("SliceClickEventArgs",_metadata);
+        }
 
-		#endregion // Register
-	}
+        #endregion // Register
+    }
 }

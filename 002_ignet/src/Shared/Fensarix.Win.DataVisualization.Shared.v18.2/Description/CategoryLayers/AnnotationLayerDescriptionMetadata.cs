@@ -3,40 +3,40 @@ using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Win.Description
 {
-	public class AnnotationLayerDescriptionMetadata
-	{
-		private static Dictionary<string, string> _metadata;
+    public class AnnotationLayerDescriptionMetadata
+    {
+        private static Dictionary<string, string> _metadata;
 
-		#region EnsureMetadata
+        #region EnsureMetadata
 
-		private static void EnsureMetadata(TypeDescriptionContext context)
-		{
-			if (_metadata == null)
-			{
-				_metadata = new Dictionary<string, string>();
-				FillMetadata(context, _metadata);
-			}
-		}
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            if (_metadata == null)
+            {
+                _metadata = new Dictionary<string, string>();
+                FillMetadata(context, _metadata);
+            }
+        }
 
-		#endregion // EnsureMetadata
+        #endregion // EnsureMetadata
 
-		#region FillMetadata
+        #region FillMetadata
 
-		internal static void FillMetadata(TypeDescriptionContext context, Dictionary<string, string> metadata)
-		{
-			SeriesDescriptionMetadata.FillMetadata(context, metadata);
-		}
+        internal static void FillMetadata(TypeDescriptionContext context, Dictionary<string, string> metadata)
+        {
+            SeriesDescriptionMetadata.FillMetadata(context, metadata);
+        }
 
-		#endregion // FillMetadata
+        #endregion // FillMetadata
 
-		#region Register
+        #region Register
 
-		public static void Register(TypeDescriptionContext context)
-		{
-			EnsureMetadata(context);
-			context.Register("AnnotationLayer",_metadata);
-		}
+        public static void Register(TypeDescriptionContext context)
+        {
+            EnsureMetadata(context);
+            context.Register("AnnotationLayer",_metadata);
+        }
 
-		#endregion // Register
-	}
+        #endregion // Register
+    }
 }

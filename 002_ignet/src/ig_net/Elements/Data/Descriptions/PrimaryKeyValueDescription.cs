@@ -1,23 +1,23 @@
-using System;
-using Infragistics.Portable.Runtime;
-
 namespace Infragistics.Win.Description
 {
-	/// <summary>Description class for PrimaryKeyValue.</summary>
-	[DontHide]
-	[DontObfuscate]
-	public class PrimaryKeyValueDescription : Description
-	{
-		#region Properties
+    using System;
+    using Infragistics.Portable.Runtime;
 
-		/// <summary>The client side type name for the object that this description represents.</summary>
-		public virtual string Type
-		{
-			get
-			{
-				return "PrimaryKeyValue";
-			}
-		}
-		#endregion // Properties
-	}
+    /// <summary>Description class for PrimaryKeyValue.</summary>
+    [DontHideAttribute]
+    [DontObfuscateAttribute]
+    public class PrimaryKeyValueDescription : Description
+    {
+        #region Properties
+
+        /// <summary>The client side type name for the object that this description represents.</summary>
+        public virtual string Type
+        {
+            get
+            {
+                return "PrimaryKeyValue";
+            }
+        }
+        #endregion // Properties
+    }
 }

@@ -1,23 +1,23 @@
-using System;
-using Infragistics.Portable.Runtime;
-
 namespace Infragistics.Win.Description
 {
-	/// <summary>Description class for RingSeriesBase.</summary>
-	[DontHide]
-	[DontObfuscate]
-	public abstract class RingSeriesBaseDescription : Description
-	{
-		#region Properties
+    using System;
+    using Infragistics.Portable.Runtime;
 
-		/// <summary>The client side type name for the object that this description represents.</summary>
-		public virtual string Type
-		{
-			get
-			{
-				return "RingSeriesBase";
-			}
-		}
-		#endregion // Properties
-	}
+    /// <summary>Description class for RingSeriesBase.</summary>
+    [DontHideAttribute]
+    [DontObfuscateAttribute]
+    public abstract class RingSeriesBaseDescription : Description
+    {
+        #region Properties
+
+        /// <summary>The client side type name for the object that this description represents.</summary>
+        public virtual string Type
+        {
+            get
+            {
+                return "RingSeriesBase";
+            }
+        }
+        #endregion // Properties
+    }
 }
