@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Infragistics.Controls.DataSource.Implementation;
 using Infragistics.Win.DataVisualization.DataSource;
 using Xunit;
 
@@ -81,6 +82,7 @@ namespace Fensarix.Win.Tests.DataSource
 		public readonly List<Customer> Customers;
 		public readonly List<int> Requested = new List<int>();
 		public bool AnswersAtOnce;
+		public ISectionInformation[] Groups;
 		private readonly IDataSourceSchema _schema = new CustomerSchema();
 
 		public CustomerPageProvider(int count)
@@ -187,8 +189,32 @@ namespace Fensarix.Win.Tests.DataSource
 		public int PageIndex() { return this._pageIndex; }
 		public int Count() { return this._rows.Count; }
 		public IDataSourceSchema Schema() { return this._provider.ActualSchema; }
-		public ISectionInformation[] GetGroupInformation() { return null; }
+		public ISectionInformation[] GetGroupInformation() { return this._provider.Groups; }
 		public object GetItemAtIndex(int index) { return this._rows[index]; }
 		public object GetItemValueAtIndex(int index, string valueName) { return this._provider.GetItemValue(this._rows[index], valueName); }
+	}
+
+	/// <summary>A group of the tests' rows, by the real indexes of its first and last row.</summary>
+	public class CustomerGroup : ISectionInformation
+	{
+		public CustomerGroup(int startIndex, int endIndex, string key)
+		{
+			this.StartIndex = startIndex;
+			this.EndIndex = endIndex;
+			this.GroupKeyValues = new object[] { key };
+		}
+
+		public int StartIndex { get; private set; }
+		public int EndIndex { get; private set; }
+		public string[] GroupKeyProperties { get { return new[] { "Group" }; } }
+		public object[] GroupKeyValues { get; private set; }
+	}
+
+	/// <summary>A wrapping data source that lets the virtual data source group its rows.</summary>
+	internal class GroupingDataSource : IExternalDataSource
+	{
+		public bool IsSortingSupportedOverride { get { return false; } }
+		public bool IsFilteringSupportedOverride { get { return false; } }
+		public bool IsGroupingSupportedOverride { get { return true; } }
 	}
 }

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.ComponentModel;
 using Infragistics.Controls.DataSource;
+using Infragistics.Win.DataVisualization.DataSource;
 using Xunit;
 
 namespace Fensarix.Win.Tests.DataSource
@@ -55,6 +57,27 @@ namespace Fensarix.Win.Tests.DataSource
 			Assert.Equal(34, dataSource.IndexOfKey(new object[] { 34 }));
 			Assert.Equal(25, dataSource.IndexOfItem(this._provider.Customers[25]));
 			Assert.Equal(-1, dataSource.IndexOfKey(new object[] { 5 }));
+		}
+
+		[Fact]
+		public void GroupedRowsWithFootersAndNoHeadersServeEachRowFromItsPlace()
+		{
+			this._provider.Groups = new[] { new CustomerGroup(0, 19, "A"), new CustomerGroup(20, 34, "B") };
+			VirtualDataSource dataSource = this.CreateDataSource();
+			dataSource.Implementation.ExternalDataSource = new GroupingDataSource();
+			dataSource.ShouldEmitSectionHeaders = false;
+			dataSource.ShouldEmitSectionFooters = true;
+			dataSource.GroupDescriptions.Add(new SortDescription("Group", ListSortDirection.Ascending));
+			dataSource.MaxCachedPages = 4;
+			dataSource.LastVisibleIndexRequested = 25;
+			this._context.RunQueued();
+			this._provider.Serve();
+
+			// Rows 0-19 are group A, 20 is its footer, 21-35 are group B and 36 is its footer.
+			Assert.Equal(37, dataSource.ActualCount);
+			Assert.Equal("Customer 0", dataSource.GetItemPropertyAtIndex(0, "Name"));
+			Assert.Equal(DataSourceRowType.SectionFooter, dataSource.GetRowType(20));
+			Assert.Equal("Customer 20", dataSource.GetItemPropertyAtIndex(21, "Name"));
 		}
 
 		[Fact]

@@ -505,7 +505,11 @@ namespace Infragistics.Controls.DataSource.Implementation
                 {
                     isHeader = true;
                 }
-                if (index - sectionStart <= section.PinnedCount)
+                if (index - sectionStart < section.PinnedCount + (ShouldEmitSectionHeaders ? 1 : 0))
+                {
+                    isHeader = true;
+                }
+                if (index == section.SectionEndIndex && ShouldEmitSectionFooters)
                 {
                     isHeader = true;
                 }
