@@ -22,6 +22,9 @@ namespace Fensarix.Win.Tests.Charts
 			Assert.Equal(new DateTime(2026, 3, 31, 10, 30, 0), interval.AddTo(start));
 			Assert.Equal(new DateTime(2026, 2, 1), interval.NextTime(start));
 			Assert.Equal(DateTime.MaxValue, interval.AddTo(DateTime.MaxValue.AddDays(-10)));
+
+			interval.IntervalType = TimeAxisIntervalType.Ticks;
+			Assert.Equal(start.AddTicks(2), interval.AddTo(start));
 		}
 
 		[Fact]

@@ -130,7 +130,7 @@ namespace Infragistics.Controls.Charts
 			{
 				case TimeAxisIntervalType.Ticks :
 					if (remaining > TimeSpan.FromTicks((int) Interval))
-						return start.AddSeconds(Interval / 10000d);
+						return start.AddTicks((long)Interval);
 					return DateTime.MaxValue;
 				case TimeAxisIntervalType.Milliseconds :
 					if (remaining > TimeSpan.FromMilliseconds(Interval))
