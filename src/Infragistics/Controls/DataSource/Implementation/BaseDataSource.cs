@@ -94,7 +94,7 @@ namespace Infragistics.Controls.DataSource.Implementation
 
 		private bool _shouldEmitShiftedRows = true;
 		private bool _comparablesDirty = false;
-		protected bool[] ml;
+		protected bool[] _schemaComparables;
 
 
 		#endregion			
@@ -1123,7 +1123,7 @@ namespace Infragistics.Controls.DataSource.Implementation
 			if (this._comparablesDirty &&
 				this.ActualCount > 0)
 			{
-				this.ml = new bool[schema.PropertyNames.Length];
+				this._schemaComparables = new bool[schema.PropertyNames.Length];
 
 				var itemIndex = this.FirstVisibleIndexRequested;
 				var item = GetItemAtIndex(itemIndex);
@@ -1150,10 +1150,10 @@ namespace Infragistics.Controls.DataSource.Implementation
 					var propertyInfo = itemType.GetProperty(schema.PropertyNames[i]);
 
 					Type iComparable = typeof(IComparable);
-					this.ml[i] = iComparable.IsAssignableFrom(propertyInfo.PropertyType);
-					if (!this.ml[i])
+					this._schemaComparables[i] = iComparable.IsAssignableFrom(propertyInfo.PropertyType);
+					if (!this._schemaComparables[i])
 					{
-						this.ml[i] = iComparable.IsAssignableFrom(Nullable.GetUnderlyingType(propertyInfo.PropertyType));
+						this._schemaComparables[i] = iComparable.IsAssignableFrom(Nullable.GetUnderlyingType(propertyInfo.PropertyType));
 					}
 				}
 

@@ -9,7 +9,6 @@ namespace Infragistics.Controls.DataSource.Implementation
 {
     class VirtualDataSource : BaseDataSource, IPageCandidatesSink
     {
-        bool[] _schemaComparables;
         bool _checkingExternal;
         ISectionInformation[] _groupInformation;
 
@@ -779,7 +778,7 @@ namespace Infragistics.Controls.DataSource.Implementation
             {
                 sortDirections[i] = ListSortDirection.Ascending;
             }
-            return new DataSourcePropertiesComparer(ActualPrimaryKey, sortDirections, ml, this);
+            return new DataSourcePropertiesComparer(ActualPrimaryKey, sortDirections, _schemaComparables, this);
         }
         #endregion
         #region IStickyRowProvider
