@@ -33,7 +33,7 @@ namespace Fensarix.Win.Tests.Charts
 			AxisAnnotationFrame frame = this.Prepare(true);
 			this._yAxis.ContentInfo.IsDirty = true;
 
-			AxisAnnotationFrameManager.UpdateAnnoations(null, frame, false, this._pools, this._currentAxes, true, 0, -1, null, null);
+			AxisAnnotationFrameManager.UpdateAnnotations(null, frame, false, this._pools, this._currentAxes, true, 0, -1, null, null);
 
 			AxisAnnotation x = Assert.Single(this._xAxis.AutoAnnotations);
 			AxisAnnotation y = Assert.Single(this._yAxis.AutoAnnotations);
@@ -51,7 +51,7 @@ namespace Fensarix.Win.Tests.Charts
 			AxisAnnotationFrameManager.Clear(frame);
 			Assert.Empty(frame.XAxisValues);
 			frame = this.Prepare(false);
-			AxisAnnotationFrameManager.UpdateAnnoations(null, frame, false, this._pools, this._currentAxes, true, 0, -1, null, null);
+			AxisAnnotationFrameManager.UpdateAnnotations(null, frame, false, this._pools, this._currentAxes, true, 0, -1, null, null);
 
 			Assert.Empty(this._yAxis.AutoAnnotations);
 			Assert.Single(this._xAxis.AutoAnnotations);
@@ -62,7 +62,7 @@ namespace Fensarix.Win.Tests.Charts
 		[Fact]
 		public void FixedPrecisionRoundsAndTheCallersFormatHandlerReplacesIt()
 		{
-			AxisAnnotationFrameManager.UpdateAnnoations(null, this.Prepare(true), false, this._pools, this._currentAxes, true, 0, 0,
+			AxisAnnotationFrameManager.UpdateAnnotations(null, this.Prepare(true), false, this._pools, this._currentAxes, true, 0, 0,
 				value => "x = " + value, null);
 
 			Assert.Equal("x = 25", this._xAxis.AutoAnnotations[0].Text);

@@ -11,7 +11,7 @@ namespace Infragistics.Controls.Charts
 {
 	internal class AxisAnnotationFrameManager
 	{
-		public static void Prepare(AxisAnnotationFrame f,
+		public static void Prepare(AxisAnnotationFrame frame,
 		Point pos, Series series, SeriesViewer seriesViewer, Rect effectiveViewportRect, Brush seriesBrush,
 		Brush xAxisAnnotationBackground, Brush xAxisAnnotationTextColor, Brush xAxisAnnotationOutline,
 		Thickness xAxisAnnotationPadding, double xAxisAnnotationStrokeThickness,
@@ -28,104 +28,103 @@ namespace Infragistics.Controls.Charts
 					xAxis = axes[i];
 			if (xAxis != null && yAxis != null)
 			{
-				ScalerParams sp = new ScalerParams(
+				ScalerParams xScalerParams = new ScalerParams(
 					seriesViewer.ActualWindowRect,
 					xAxis.ViewportRect,
 					xAxis.IsInverted);
-				sp.EffectiveViewportRect = effectiveViewportRect;
-				ScalerParams spy = new ScalerParams(
+				xScalerParams.EffectiveViewportRect = effectiveViewportRect;
+				ScalerParams yScalerParams = new ScalerParams(
 					seriesViewer.ActualWindowRect,
 					yAxis.ViewportRect,
 					yAxis.IsInverted);
-				spy.EffectiveViewportRect = effectiveViewportRect;
-				double intersectionX = pos.X;
-				double xValue = xAxis.GetUnscaledValue(intersectionX, sp);
-				double yValue = yAxis.GetUnscaledValue(pos.Y, spy);
+				yScalerParams.EffectiveViewportRect = effectiveViewportRect;
+				double xValue = xAxis.GetUnscaledValue(pos.X, xScalerParams);
+				double yValue = yAxis.GetUnscaledValue(pos.Y, yScalerParams);
 				Color darkColor = Color.FromArgb(0xFF, 0x66, 0x66, 0x66);
 				Color lightColor = Color.FromArgb(0xFF, 0xFF, 0xFF, 0xFF);
 
-				f.XAxisValues.Add(xValue);
-				f.YAxisValues.Add(yValue);
-				f.XAxisValuePositions.Add(xValue);
-				f.YAxisValuePositions.Add(yValue);
+				frame.XAxisValues.Add(xValue);
+				frame.YAxisValues.Add(yValue);
+				frame.XAxisValuePositions.Add(xValue);
+				frame.YAxisValuePositions.Add(yValue);
 
 				if (xAxisAnnotationBackground != null)
-					f.XAxisAnnotationBackgrounds.Add(xAxisAnnotationBackground);
+					frame.XAxisAnnotationBackgrounds.Add(xAxisAnnotationBackground);
 				else
-					f.XAxisAnnotationBackgrounds.Add(seriesBrush);
+					frame.XAxisAnnotationBackgrounds.Add(seriesBrush);
 				if (yAxisAnnotationBackground != null)
-					f.YAxisAnnotationBackgrounds.Add(yAxisAnnotationBackground);
+					frame.YAxisAnnotationBackgrounds.Add(yAxisAnnotationBackground);
 				else
-					f.YAxisAnnotationBackgrounds.Add(seriesBrush);
+					frame.YAxisAnnotationBackgrounds.Add(seriesBrush);
 
 				if (xAxisAnnotationTextColor != null)
-					f.XAxisAnnotationTextColors.Add(xAxisAnnotationTextColor);
+					frame.XAxisAnnotationTextColors.Add(xAxisAnnotationTextColor);
 				else
-					f.XAxisAnnotationTextColors.Add(
-						GetContrasting(f.XAxisAnnotationBackgrounds[f.XAxisAnnotationBackgrounds.Count - 1],
+					frame.XAxisAnnotationTextColors.Add(
+						GetContrasting(frame.XAxisAnnotationBackgrounds[frame.XAxisAnnotationBackgrounds.Count - 1],
 										darkColor, lightColor));
 				if (yAxisAnnotationTextColor != null)
-					f.YAxisAnnotationTextColors.Add(yAxisAnnotationTextColor);
+					frame.YAxisAnnotationTextColors.Add(yAxisAnnotationTextColor);
 				else
-					f.YAxisAnnotationTextColors.Add(
-						GetContrasting(f.YAxisAnnotationBackgrounds[f.YAxisAnnotationBackgrounds.Count - 1],
+					frame.YAxisAnnotationTextColors.Add(
+						GetContrasting(frame.YAxisAnnotationBackgrounds[frame.YAxisAnnotationBackgrounds.Count - 1],
 										darkColor, lightColor));
-				f.XAxisAnnotationPaddingsLeft.Add(xAxisAnnotationPadding.Left);
-				f.XAxisAnnotationPaddingsTop.Add(xAxisAnnotationPadding.Top);
-				f.XAxisAnnotationPaddingsRight.Add(xAxisAnnotationPadding.Right);
-				f.XAxisAnnotationPaddingsBottom.Add(xAxisAnnotationPadding.Bottom);
-				f.YAxisAnnotationPaddingsLeft.Add(yAxisAnnotationPadding.Left);
-				f.YAxisAnnotationPaddingsTop.Add(yAxisAnnotationPadding.Top);
-				f.YAxisAnnotationPaddingsRight.Add(yAxisAnnotationPadding.Right);
-				f.YAxisAnnotationPaddingsBottom.Add(yAxisAnnotationPadding.Bottom);
-				f.XAxisAnnotationStrokeThicknesses.Add(xAxisAnnotationStrokeThickness);
-				f.YAxisAnnotationStrokeThicknesses.Add(yAxisAnnotationStrokeThickness);
+				frame.XAxisAnnotationPaddingsLeft.Add(xAxisAnnotationPadding.Left);
+				frame.XAxisAnnotationPaddingsTop.Add(xAxisAnnotationPadding.Top);
+				frame.XAxisAnnotationPaddingsRight.Add(xAxisAnnotationPadding.Right);
+				frame.XAxisAnnotationPaddingsBottom.Add(xAxisAnnotationPadding.Bottom);
+				frame.YAxisAnnotationPaddingsLeft.Add(yAxisAnnotationPadding.Left);
+				frame.YAxisAnnotationPaddingsTop.Add(yAxisAnnotationPadding.Top);
+				frame.YAxisAnnotationPaddingsRight.Add(yAxisAnnotationPadding.Right);
+				frame.YAxisAnnotationPaddingsBottom.Add(yAxisAnnotationPadding.Bottom);
+				frame.XAxisAnnotationStrokeThicknesses.Add(xAxisAnnotationStrokeThickness);
+				frame.YAxisAnnotationStrokeThicknesses.Add(yAxisAnnotationStrokeThickness);
 
 				if (xAxisAnnotationOutline != null)
-					f.XAxisAnnotationOutlines.Add(xAxisAnnotationOutline);
+					frame.XAxisAnnotationOutlines.Add(xAxisAnnotationOutline);
 				else
-					f.XAxisAnnotationOutlines.Add(null);
+					frame.XAxisAnnotationOutlines.Add(null);
 				if (yAxisAnnotationOutline != null)
-					f.YAxisAnnotationOutlines.Add(yAxisAnnotationOutline);
+					frame.YAxisAnnotationOutlines.Add(yAxisAnnotationOutline);
 				else
-					f.YAxisAnnotationOutlines.Add(null);
+					frame.YAxisAnnotationOutlines.Add(null);
 
 				if (showYAnnotation)
-					f.YAxes.Add(yAxis);
+					frame.YAxes.Add(yAxis);
 				else
-					f.YAxes.Add(null);
+					frame.YAxes.Add(null);
 
 				if (showXAnnotation)
-					f.XAxes.Add(xAxis);
+					frame.XAxes.Add(xAxis);
 				else
-					f.XAxes.Add(null);
+					frame.XAxes.Add(null);
 			}
 		}
 
-		public static void Clear(AxisAnnotationFrame f)
+		public static void Clear(AxisAnnotationFrame frame)
 		{
-			f.XAxes.Clear();
-			f.YAxes.Clear();
-			f.XAxisValues.Clear();
-			f.YAxisValues.Clear();
-			f.XAxisValuePositions.Clear();
-			f.YAxisValuePositions.Clear();
-			f.XAxisAnnotationBackgrounds.Clear();
-			f.XAxisAnnotationOutlines.Clear();
-			f.XAxisAnnotationPaddingsLeft.Clear();
-			f.XAxisAnnotationPaddingsTop.Clear();
-			f.XAxisAnnotationPaddingsRight.Clear();
-			f.XAxisAnnotationPaddingsBottom.Clear();
-			f.XAxisAnnotationStrokeThicknesses.Clear();
-			f.XAxisAnnotationTextColors.Clear();
-			f.YAxisAnnotationBackgrounds.Clear();
-			f.YAxisAnnotationOutlines.Clear();
-			f.YAxisAnnotationPaddingsLeft.Clear();
-			f.YAxisAnnotationPaddingsTop.Clear();
-			f.YAxisAnnotationPaddingsRight.Clear();
-			f.YAxisAnnotationPaddingsBottom.Clear();
-			f.YAxisAnnotationStrokeThicknesses.Clear();
-			f.YAxisAnnotationTextColors.Clear();
+			frame.XAxes.Clear();
+			frame.YAxes.Clear();
+			frame.XAxisValues.Clear();
+			frame.YAxisValues.Clear();
+			frame.XAxisValuePositions.Clear();
+			frame.YAxisValuePositions.Clear();
+			frame.XAxisAnnotationBackgrounds.Clear();
+			frame.XAxisAnnotationOutlines.Clear();
+			frame.XAxisAnnotationPaddingsLeft.Clear();
+			frame.XAxisAnnotationPaddingsTop.Clear();
+			frame.XAxisAnnotationPaddingsRight.Clear();
+			frame.XAxisAnnotationPaddingsBottom.Clear();
+			frame.XAxisAnnotationStrokeThicknesses.Clear();
+			frame.XAxisAnnotationTextColors.Clear();
+			frame.YAxisAnnotationBackgrounds.Clear();
+			frame.YAxisAnnotationOutlines.Clear();
+			frame.YAxisAnnotationPaddingsLeft.Clear();
+			frame.YAxisAnnotationPaddingsTop.Clear();
+			frame.YAxisAnnotationPaddingsRight.Clear();
+			frame.YAxisAnnotationPaddingsBottom.Clear();
+			frame.YAxisAnnotationStrokeThicknesses.Clear();
+			frame.YAxisAnnotationTextColors.Clear();
 		}
 
 		public static Brush GetContrasting(Brush brush, Color darkColor, Color lightColor)
@@ -168,7 +167,7 @@ namespace Infragistics.Controls.Charts
 			return Math.Round(val, actualPrecision);
 		}
 
-		public static void UpdateAnnoations(object owner, AxisAnnotationFrame frame, bool modified,
+		public static void UpdateAnnotations(object owner, AxisAnnotationFrame frame, bool modified,
 			Dictionary<Axis, Infragistics.Portable.Pool<AxisAnnotation>> annotationPools,
 			List<Axis> currentAxes, bool forceAxisUpdate, int xFixedPrecision, int yFixedPrecision,
 			AxisFormatLabelHandler xAxisFormat, AxisFormatLabelHandler yAxisFormat)
@@ -191,11 +190,7 @@ namespace Infragistics.Controls.Charts
 					if (!annotationPools.ContainsKey(xAxis))
 					{
 						pool = new Infragistics.Portable.Pool<AxisAnnotation>();
-						pool.Create = () =>
-							{
-								AxisAnnotation aa = new AxisAnnotation();
-								return aa;
-							};
+						pool.Create = () => new AxisAnnotation();
 						pool.Destroy = a =>
 							{
 							};
@@ -213,34 +208,33 @@ namespace Infragistics.Controls.Charts
 					else
 						pool = annotationPools[xAxis];
 
-					AxisAnnotation t = pool[currentIndices[xAxis]];
+					AxisAnnotation annotation = pool[currentIndices[xAxis]];
 					currentIndices[xAxis]++;
 
-					t.CheckDirty = false;
-					t.Value = frame.XAxisValuePositions[i];
+					annotation.CheckDirty = false;
+					annotation.Value = frame.XAxisValuePositions[i];
 					double value = frame.XAxisValues[i];
 					if (xAxisFormat != null)
 					{
-						string formattedValue = xAxisFormat(value);
-						t.Text = formattedValue;
+						annotation.Text = xAxisFormat(value);
 					}
 					else
 					{
 						value = AxisAnnotationFrameManager.ApplyPrecision(value, xAxis, xFixedPrecision);
-						t.Text = xAxis.GetValueLabel(value);
+						annotation.Text = xAxis.GetValueLabel(value);
 					}
-					t.TextColor = frame.XAxisAnnotationTextColors[i];
-					t.Background = frame.XAxisAnnotationBackgrounds[i];
-					t.BackgroundPadding = new Thickness(
+					annotation.TextColor = frame.XAxisAnnotationTextColors[i];
+					annotation.Background = frame.XAxisAnnotationBackgrounds[i];
+					annotation.BackgroundPadding = new Thickness(
 						frame.XAxisAnnotationPaddingsLeft[i],
 						frame.XAxisAnnotationPaddingsTop[i],
 						frame.XAxisAnnotationPaddingsRight[i],
 						frame.XAxisAnnotationPaddingsBottom[i]);
-					t.Outline = frame.XAxisAnnotationOutlines[i];
-					t.StrokeThickness = frame.XAxisAnnotationStrokeThicknesses[i];
-					if (t.CheckDirty)
+					annotation.Outline = frame.XAxisAnnotationOutlines[i];
+					annotation.StrokeThickness = frame.XAxisAnnotationStrokeThicknesses[i];
+					if (annotation.CheckDirty)
 					{
-						t.CheckDirty = false;
+						annotation.CheckDirty = false;
 						modified = true;
 					}
 				}
@@ -258,11 +252,7 @@ namespace Infragistics.Controls.Charts
 					if (!annotationPools.ContainsKey(yAxis))
 					{
 						pool = new Infragistics.Portable.Pool<AxisAnnotation>();
-						pool.Create = () =>
-						{
-							AxisAnnotation aa = new AxisAnnotation();
-							return aa;
-						};
+						pool.Create = () => new AxisAnnotation();
 						pool.Destroy = a =>
 						{
 						};
@@ -280,34 +270,33 @@ namespace Infragistics.Controls.Charts
 					else
 						pool = annotationPools[yAxis];
 
-					AxisAnnotation t = pool[currentIndices[yAxis]];
+					AxisAnnotation annotation = pool[currentIndices[yAxis]];
 					currentIndices[yAxis]++;
 
-					t.CheckDirty = false;
+					annotation.CheckDirty = false;
 					double value = frame.YAxisValues[i];
-					t.Value = frame.YAxisValuePositions[i];
+					annotation.Value = frame.YAxisValuePositions[i];
 					if (yAxisFormat != null)
 					{
-						string formattedValue = yAxisFormat(value);
-						t.Text = formattedValue;
+						annotation.Text = yAxisFormat(value);
 					}
 					else
 					{
 						value = AxisAnnotationFrameManager.ApplyPrecision(value, yAxis, yFixedPrecision);
-						t.Text = yAxis.GetValueLabel(value);
+						annotation.Text = yAxis.GetValueLabel(value);
 					}
-					t.TextColor = frame.YAxisAnnotationTextColors[i];
-					t.Background = frame.YAxisAnnotationBackgrounds[i];
-					t.BackgroundPadding = new Thickness(
+					annotation.TextColor = frame.YAxisAnnotationTextColors[i];
+					annotation.Background = frame.YAxisAnnotationBackgrounds[i];
+					annotation.BackgroundPadding = new Thickness(
 						frame.YAxisAnnotationPaddingsLeft[i],
 						frame.YAxisAnnotationPaddingsTop[i],
 						frame.YAxisAnnotationPaddingsRight[i],
 						frame.YAxisAnnotationPaddingsBottom[i]);
-					t.Outline = frame.YAxisAnnotationOutlines[i];
-					t.StrokeThickness = frame.YAxisAnnotationStrokeThicknesses[i];
-					if (t.CheckDirty)
+					annotation.Outline = frame.YAxisAnnotationOutlines[i];
+					annotation.StrokeThickness = frame.YAxisAnnotationStrokeThicknesses[i];
+					if (annotation.CheckDirty)
 					{
-						t.CheckDirty = false;
+						annotation.CheckDirty = false;
 						modified = true;
 					}
 				}
@@ -321,12 +310,12 @@ namespace Infragistics.Controls.Charts
 				if (!modifiedAxesSet.Contains(currentAxes[i]))
 				{
 					modified = true;
-					Infragistics.Portable.Pool<AxisAnnotation> p = annotationPools[currentAxes[i]];
-					p.Count = 0;
-					p.Activate = null;
-					p.Create = null;
-					p.Destroy = null;
-					p.Disactivate = null;
+					Infragistics.Portable.Pool<AxisAnnotation> pool = annotationPools[currentAxes[i]];
+					pool.Count = 0;
+					pool.Activate = null;
+					pool.Create = null;
+					pool.Destroy = null;
+					pool.Disactivate = null;
 					annotationPools.Remove(currentAxes[i]);
 					currentAxes.RemoveAt(i);
 				}
@@ -335,11 +324,11 @@ namespace Infragistics.Controls.Charts
 			{
 				for (int i = 0; i < modifiedAxes.Count; i++)
 				{
-					Axis ax = modifiedAxes[i];
-					if (ax.ContentInfo.IsDirty)
+					Axis axis = modifiedAxes[i];
+					if (axis.ContentInfo.IsDirty)
 					{
-						ax.DoRenderAxis(true);
-						ax.ContentInfo.IsDirty = false;
+						axis.DoRenderAxis(true);
+						axis.ContentInfo.IsDirty = false;
 					}
 				}
 			}
