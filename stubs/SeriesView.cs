@@ -45,7 +45,7 @@ namespace Infragistics.Controls.Charts
 		}
 
 		/// <summary>Exports the view's shapes for a picture of the chart.</summary>
-		protected internal virtual void ExportViewShapes(object svd)
+		protected internal virtual void ExportViewShapes(object seriesVisualData)
 		{
 		}
 	}

@@ -23,7 +23,7 @@ namespace Infragistics.Controls.Charts
 			}
 		}
 
-		public void ExportCalloutData(double left, double top, double marginLeft, double marginTop, object svd,
+		public void ExportCalloutData(double left, double top, double marginLeft, double marginTop, object seriesVisualData,
 			Rectangle border, TextBlock text, FontInfo font, Line line, string type, string[] tags)
 		{
 			this._exported.Add(string.Format(CultureInfo.InvariantCulture, "{0} {1} {2} {3} {4} {5}x{6} {7}",

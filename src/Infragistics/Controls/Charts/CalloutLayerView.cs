@@ -99,14 +99,14 @@ namespace Infragistics.Controls.Charts
 			}
 		}
 
-		protected internal override void ExportViewShapes(object svd)
+		protected internal override void ExportViewShapes(object seriesVisualData)
 		{
-			base.ExportViewShapes(svd);
+			base.ExportViewShapes(seriesVisualData);
 			for (int i = 0; i < this.VisibleCallouts.Count; i++)
 			{
 				CalloutView callout = this.VisibleCallouts[i];
 				if (callout.Visibility == Infragistics.Portable.Components.UI.Visibility.Visible)
-				callout.Export(this.CalloutModel, this.GetFont(), svd);
+				callout.Export(this.CalloutModel, this.GetFont(), seriesVisualData);
 			}
 		}
 
@@ -151,9 +151,9 @@ namespace Infragistics.Controls.Charts
 			callout.CanvasTop = y;
 		}
 
-		internal void UpdateContext(CalloutView callout, CalloutAnnotationWrapper wrapper, object v)
+		internal void UpdateContext(CalloutView callout, CalloutAnnotationWrapper wrapper, object item)
 		{
-			callout.SetContext(this.Model, wrapper, v);
+			callout.SetContext(this.Model, wrapper, item);
 		}
 
 		internal Brush GetDefaultCalloutBackground(Series s)

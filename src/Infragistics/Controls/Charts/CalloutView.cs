@@ -184,7 +184,7 @@ namespace Infragistics.Controls.Charts
 			return new Infragistics.Portable.Size(size.Width + _padding.Left + _padding.Right, size.Height + _padding.Top + _padding.Bottom);
 		}
 
-		public void SetContext(Series series, CalloutAnnotationWrapper wrapper, object context)
+		public void SetContext(Series series, CalloutAnnotationWrapper wrapper, object item)
 		{
 			if (this._context == null)
 			{
@@ -192,17 +192,17 @@ namespace Infragistics.Controls.Charts
 			}
 
 			this._context.Series = series;
-			this._context.Item = context;
+			this._context.Item = item;
 			if (wrapper.Label != null)
 			{
 				wrapper.Label.Data = this._context;
 			}
 		}
-		public void Export(CalloutLayer layer, Infragistics.Portable.FontInfo font, object svd)
+		public void Export(CalloutLayer layer, Infragistics.Portable.FontInfo font, object seriesVisualData)
 		{
 			layer.SeriesVisualDataManager.ExportCalloutData(this.CanvasLeft, this.CanvasTop,
 				this._margin.Left, this._margin.Top,
-				svd, this._border, this._text, font, this._line, "callout", new string[] { "Main", "Callout" });
+				seriesVisualData, this._border, this._text, font, this._line, "callout", new string[] { "Main", "Callout" });
 		}
 	}
 }

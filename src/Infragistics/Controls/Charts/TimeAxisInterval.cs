@@ -101,23 +101,23 @@ namespace Infragistics.Controls.Charts
 				case TimeAxisIntervalType.Ticks :
 					return start.AddSeconds(0.0001);
 				case TimeAxisIntervalType.Milliseconds :
-					var time_span=start.AddSeconds(0.001);
-					return new DateTime(time_span.Year, time_span.Month, time_span.Day, time_span.Hour, time_span.Minute, time_span.Second, time_span.Millisecond);
+					var next=start.AddSeconds(0.001);
+					return new DateTime(next.Year, next.Month, next.Day, next.Hour, next.Minute, next.Second, next.Millisecond);
 				case TimeAxisIntervalType.Seconds :
-					time_span = start.AddSeconds(1);
-					return new DateTime(time_span.Year, time_span.Month, time_span.Day, time_span.Hour, time_span.Minute, time_span.Second);
+					next = start.AddSeconds(1);
+					return new DateTime(next.Year, next.Month, next.Day, next.Hour, next.Minute, next.Second);
 				case TimeAxisIntervalType.Minutes:
-					time_span = start.AddMinutes(1);
-					return new DateTime(time_span.Year, time_span.Month, time_span.Day, time_span.Hour, time_span.Minute, 0);
+					next = start.AddMinutes(1);
+					return new DateTime(next.Year, next.Month, next.Day, next.Hour, next.Minute, 0);
 				case TimeAxisIntervalType.Hours:
 				case TimeAxisIntervalType.Days:
-					time_span = start.AddHours(1);
-					return new DateTime(time_span.Year, time_span.Month, time_span.Day, time_span.Hour, 0, 0);
+					next = start.AddHours(1);
+					return new DateTime(next.Year, next.Month, next.Day, next.Hour, 0, 0);
 				case TimeAxisIntervalType.Weeks:
 				case TimeAxisIntervalType.Months:
 				case TimeAxisIntervalType.Years:
-					time_span = start.AddDays(1);
-					return new DateTime(time_span.Year, time_span.Month, time_span.Day);
+					next = start.AddDays(1);
+					return new DateTime(next.Year, next.Month, next.Day);
 				default :
 					return start;
 			}
