@@ -48,7 +48,7 @@ namespace Infragistics.Controls.Charts
         public static readonly Infragistics.Portable.Components.DependencyProperty XValueProperty =
             Infragistics.Portable.Components.DependencyProperty.Register("XValue", typeof(object), typeof(CalloutAnnotation),
 			new Infragistics.Portable.Components.PropertyMetadata(
-					(double)0,  (sender, e) =>
+					0d,  (sender, e) =>
 						{
 							((CalloutAnnotation)sender).RaisePropertyChanged("XValue", e.OldValue, e.NewValue);
 						}
@@ -78,7 +78,7 @@ namespace Infragistics.Controls.Charts
         public static readonly Infragistics.Portable.Components.DependencyProperty YValueProperty =
             Infragistics.Portable.Components.DependencyProperty.Register("YValue", typeof(object), typeof(CalloutAnnotation),
 			new Infragistics.Portable.Components.PropertyMetadata(
-					(double)0,  (sender, e) =>
+					0d,  (sender, e) =>
 						{
 							((CalloutAnnotation)sender).RaisePropertyChanged("YValue", e.OldValue, e.NewValue);
 						}
@@ -108,7 +108,7 @@ namespace Infragistics.Controls.Charts
         public static readonly Infragistics.Portable.Components.DependencyProperty TextProperty =
             Infragistics.Portable.Components.DependencyProperty.Register("Text", typeof(string), typeof(CalloutAnnotation),
 			new Infragistics.Portable.Components.PropertyMetadata(
-					(string)null,  (sender, e) =>
+					null,  (sender, e) =>
 						{
 							((CalloutAnnotation)sender).RaisePropertyChanged("Text", e.OldValue, e.NewValue);
 						}
@@ -138,7 +138,7 @@ namespace Infragistics.Controls.Charts
         public static readonly Infragistics.Portable.Components.DependencyProperty KeyProperty =
             Infragistics.Portable.Components.DependencyProperty.Register("Key", typeof(object), typeof(CalloutAnnotation),
 			new Infragistics.Portable.Components.PropertyMetadata(
-					(string)null,  (sender, e) =>
+					null,  (sender, e) =>
 						{
 							((CalloutAnnotation)sender).RaisePropertyChanged("Key", e.OldValue, e.NewValue);
 						}
@@ -168,7 +168,7 @@ namespace Infragistics.Controls.Charts
         public static readonly Infragistics.Portable.Components.DependencyProperty ContentProperty =
             Infragistics.Portable.Components.DependencyProperty.Register("Content", typeof(object), typeof(CalloutAnnotation),
 			new Infragistics.Portable.Components.PropertyMetadata(
-					(object)null,  (sender, e) =>
+					null,  (sender, e) =>
 						{
 							((CalloutAnnotation)sender).RaisePropertyChanged("Content", e.OldValue, e.NewValue);
 						}
@@ -198,7 +198,7 @@ namespace Infragistics.Controls.Charts
         public static readonly Infragistics.Portable.Components.DependencyProperty SeriesProperty =
             Infragistics.Portable.Components.DependencyProperty.Register("Series", typeof(Series), typeof(CalloutAnnotation),
 			new Infragistics.Portable.Components.PropertyMetadata(
-					((Series)null),  (sender, e) =>
+					null,  (sender, e) =>
 						{
 							((CalloutAnnotation)sender).RaisePropertyChanged("Series", e.OldValue, e.NewValue);
 						}
@@ -261,7 +261,7 @@ namespace Infragistics.Controls.Charts
         public static readonly Infragistics.Portable.Components.DependencyProperty TextColorProperty =
             Infragistics.Portable.Components.DependencyProperty.Register("TextColor", typeof(Brush), typeof(CalloutAnnotation),
 			new Infragistics.Portable.Components.PropertyMetadata(
-					((Brush)null),  (sender, e) =>
+					null,  (sender, e) =>
 					    {
 							((CalloutAnnotation)sender).RaisePropertyChanged("TextColor", e.OldValue, e.NewValue);
 						}
@@ -291,7 +291,7 @@ namespace Infragistics.Controls.Charts
 		public static readonly Infragistics.Portable.Components.DependencyProperty BackgroundProperty =
 			Infragistics.Portable.Components.DependencyProperty.Register("Background", typeof(Brush), typeof(CalloutAnnotation),
 			new Infragistics.Portable.Components.PropertyMetadata(
-					((Brush)null),  (sender, e) =>
+					null,  (sender, e) =>
 						{
 							((CalloutAnnotation)sender).RaisePropertyChanged("Background", e.OldValue, e.NewValue);
 						}
@@ -321,7 +321,7 @@ namespace Infragistics.Controls.Charts
         public static readonly Infragistics.Portable.Components.DependencyProperty OutlineProperty =
             Infragistics.Portable.Components.DependencyProperty.Register("Outline", typeof(Brush), typeof(CalloutAnnotation),
 			new Infragistics.Portable.Components.PropertyMetadata(
-					((Brush)null),  (sender, e) =>
+					null,  (sender, e) =>
 					{
 						((CalloutAnnotation)sender).RaisePropertyChanged("Outline", e.OldValue, e.NewValue);
 					}
@@ -351,7 +351,7 @@ namespace Infragistics.Controls.Charts
         public static readonly Infragistics.Portable.Components.DependencyProperty LeaderBrushProperty =
             Infragistics.Portable.Components.DependencyProperty.Register("LeaderBrush", typeof(Brush), typeof(CalloutAnnotation),
 			new Infragistics.Portable.Components.PropertyMetadata(
-					((Brush)null),  (sender, e) =>
+					null,  (sender, e) =>
 					{
                         ((CalloutAnnotation)sender).RaisePropertyChanged("LeaderBrush", e.OldValue, e.NewValue);
 					}
@@ -381,7 +381,7 @@ namespace Infragistics.Controls.Charts
         public static readonly Infragistics.Portable.Components.DependencyProperty StrokeThicknessProperty =
             Infragistics.Portable.Components.DependencyProperty.Register("StrokeThickness", typeof(double), typeof(CalloutAnnotation),
 			new Infragistics.Portable.Components.PropertyMetadata(
-					(double)0d,  (sender, e) =>
+					0d,  (sender, e) =>
 						{
 							((CalloutAnnotation)sender).RaisePropertyChanged("StrokeThickness", e.OldValue, e.NewValue);
 						}

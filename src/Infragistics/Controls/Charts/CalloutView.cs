@@ -51,12 +51,9 @@ namespace Infragistics.Controls.Charts
 				if (this._targetPoint.X != value.X || this._targetPoint.Y != value.Y)
 				{
 					var size = this.GetSize();
-					double h = size.Height;
-					double w = size.Width;
 					this._targetPoint = value;
 
-					Infragistics.Portable.Graphics.Media.Thickness margin = CalloutViewHelper.UpdateLeader(TargetPoint, w, h, this._line);
-					this._margin = margin;
+					this._margin = CalloutViewHelper.UpdateLeader(TargetPoint, size.Width, size.Height, this._line);
 
 
 				}
@@ -166,10 +163,7 @@ namespace Infragistics.Controls.Charts
 				}
 
 				var size = this.GetSize();
-				double h = size.Height;
-				double w = size.Width;
-				Infragistics.Portable.Graphics.Media.Thickness margin = CalloutViewHelper.UpdateLeader(TargetPoint, w, h, this._line);
-				this._margin = margin;
+				this._margin = CalloutViewHelper.UpdateLeader(TargetPoint, size.Width, size.Height, this._line);
 			}
 		}
 

@@ -219,7 +219,7 @@ namespace Infragistics.Controls.DataSource
 
         object IWidgetExternalObject.InternalObject
         {
-            get { return this.Implementation as object; }
+            get { return this.Implementation; }
         }
 
 

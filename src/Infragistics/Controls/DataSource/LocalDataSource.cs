@@ -27,7 +27,7 @@ namespace Infragistics.Controls.DataSource
         {
             get
             {
-                return (IDataSourceLocalDataProvider)this.Implementation.DataProvider;
+                return this.Implementation.DataProvider;
             }
             set
             {

@@ -36,7 +36,7 @@ namespace Infragistics.Controls.DataSource
         {
             get
             {
-                return (IDataSourceVirtualDataProvider)this.Implementation.DataProvider;
+                return this.Implementation.DataProvider;
             }
             set
             {

@@ -530,8 +530,7 @@ namespace Infragistics.Controls.DataSource.Implementation
 
         SectionData GetSection(int index)
         {            
-            var result = _sectionMap.GetSection(index);
-            return result;
+            return _sectionMap.GetSection(index);
         }
 
 
@@ -571,7 +570,7 @@ namespace Infragistics.Controls.DataSource.Implementation
             if (!_pageCandidates.ContainsKey(pageIndex) && !_actualPages.ContainsKey(pageIndex))
             {
 
-                _pageCandidates.Add(pageIndex, pageIndex); ;
+                _pageCandidates.Add(pageIndex, pageIndex);
                 if (ActualDataProvider != null)
                 {
                     ActualDataProvider.AddPageRequest(pageIndex, priority);
