@@ -5,9 +5,7 @@ namespace Infragistics.Win.Description
     using Infragistics.Portable.Runtime;
 
     using System.ComponentModel;
-    using Infragistics.Portable.Runtime.CommandTargets;
     using System.Collections.Generic;
-    using Infragistics.Web.ClientSerialization;
 
     public class GridFilterDialogViewModelRowDescriptionMetadata
     {

@@ -5,8 +5,6 @@ namespace Infragistics.Win.Description
     using Infragistics.Portable.Runtime;
 
     using System.ComponentModel;
-    using Infragistics.Portable.Runtime.CommandTargets;
-    using Infragistics.Web.ClientSerialization;
 
     /// <summary>
     /// Provides data for the GridSelectedKeysChanged event of the XamDataGrid.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Infragistics.Portable.Runtime;
 
-using Infragistics.Description.DataVisualization;
 
 
 namespace Infragistics.Win.Description {
