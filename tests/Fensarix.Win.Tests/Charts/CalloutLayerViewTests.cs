@@ -80,6 +80,11 @@ namespace Fensarix.Win.Tests.Charts
 
 			Assert.Equal(5 * RenderingContext.CharacterWidth + 4, size.Width);
 			Assert.Equal(12 + 6, size.Height);
+
+			// The chart's font changes after that first measurement.
+			this._layer.SeriesViewer.FontInfo = new FontInfo();
+			this._layer.SeriesViewer.View.FontHeight = 20;
+			Assert.Equal(20 + 6, this._view.GetSizeForContent("Total", new Thickness(1, 2, 3, 4)).Height);
 		}
 
 		[Fact]

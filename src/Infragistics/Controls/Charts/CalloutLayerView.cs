@@ -111,10 +111,12 @@ namespace Infragistics.Controls.Charts
 		}
 
 		private double _currentFontHeight = double.NaN;
+		private Infragistics.Portable.FontInfo _currentFont;
 		public Infragistics.Portable.Size MeasureText(Infragistics.Portable.Components.UI.Controls.TextBlock text)
 		{
-			if (double.IsNaN(_currentFontHeight))
+			if (double.IsNaN(_currentFontHeight) || _currentFont != this.GetFont())
 			{
+				_currentFont = this.GetFont();
 				_currentFontHeight = this.Model.SeriesViewer.View.FontHeight;
 			}
 
