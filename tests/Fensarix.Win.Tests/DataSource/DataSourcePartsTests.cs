@@ -92,8 +92,11 @@ namespace Fensarix.Win.Tests.DataSource
 
 			SortDescriptionCollection target = new SortDescriptionCollection();
 			target.Add(new SortDescription("Old", ListSortDirection.Descending));
+			SortDescriptionCollection further = new SortDescriptionCollection();
+			target.SyncTarget = further;
 			sorts.SyncTarget = target;
 			Assert.Equal(new[] { byName }, target.All);
+			Assert.Equal(new[] { byName }, further.All);
 
 			SortDescription byId = new SortDescription("Id", ListSortDirection.Descending);
 			sorts.Add(byId);

@@ -79,6 +79,19 @@ namespace Fensarix.Win.Tests.DataSource
 		}
 
 		[Fact]
+		public void ListOfPlainObjectsReadsEachItemsOwnProperties()
+		{
+			LocalDataSource dataSource = new LocalDataSource();
+			dataSource.PrimaryKey = new[] { "Id" };
+			dataSource.ItemsSource = new List<object> { this._customers[0], new { Id = 11, Name = "Zoe" }, new Order { Number = 3 } };
+			dataSource.Refresh();
+
+			Assert.Equal("Zoe", dataSource.GetItemPropertyAtIndex(1, "Name"));
+			Assert.Null(dataSource.GetItemPropertyAtIndex(2, "Name"));
+			Assert.Equal(1, dataSource.IndexOfKey(new object[] { 11 }));
+		}
+
+		[Fact]
 		public void ResetItemsSourceEmptiesIt()
 		{
 			LocalDataSource dataSource = new LocalDataSource();

@@ -131,7 +131,11 @@ namespace Infragistics.Controls.DataSource.Implementation
             {
                 return null;
             }
-            return property.GetValue(item);
+            if (!property.DeclaringType.IsInstanceOfType(item))
+            {
+                property = item.GetType().GetProperty(valueName);
+            }
+            return property == null ? null : property.GetValue(item);
         }
 
         public int IndexOfItem(object item)

@@ -40,7 +40,7 @@ namespace Infragistics.Win.DataVisualization.DataSource
                 this._syncTarget = value;
                 if (value != null)
                 {
-                    value.ClearItems();
+                    value.Clear();
                     foreach (T item in this._all)
                     {
                         value.Add(item);
